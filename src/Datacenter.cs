@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using vSphereNodeManager.Vim25Api;
+using Vim25Api;
 using System.Diagnostics;
 
 namespace vSphereNodeManager
