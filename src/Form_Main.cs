@@ -84,6 +84,7 @@ namespace vSphereNodeManager
         {
             string selected = selectedVM() == null ? null : selectedVM().MOR.Value;
             vms = list;
+            textVM.Text = "";
             listVMs.BeginUpdate();
             listVMs.Items.Clear();
             foreach (VM vm in vms)
@@ -155,10 +156,8 @@ namespace vSphereNodeManager
                 else
                     ((powerFunctionsDelegate)job).EndInvoke(ar);
                 VM[] list = (bool)ar.AsyncState ? loadVMs() : vms;
+                // Choosing the VM again in the redrawn list shows its details anew.
                 Invoke(new RedrawDel(redrawVMs), new object[] { list });
-                VM vm = (VM)Invoke(new Func<VM>(selectedVM));
-                if (vm != null)
-                    showDetails(vm);
             }
             catch (Exception ex)
             {
@@ -198,7 +197,7 @@ namespace vSphereNodeManager
             string kind = comboReconfig.Text;
             string value = textReconfig.Text;
             if (vm != null)
-                runJob(delegate { return datacenter.reconfigVM(vm, kind, value, null); }, false);
+                runJob(delegate { return datacenter.reconfigVM(vm, kind, value, null); }, true);
         }
 
         private void buttonDelete_Click(object sender, EventArgs e)

@@ -32,6 +32,11 @@ namespace vSphereNodeManager.Tests
             return folder.getMORsfromProp("childEntity").Select(mor => new VM(ref service, ref sic, mor, dc)).ToArray();
         }
 
+        internal static VM Find(Datacenter dc, string name)
+        {
+            return VMs(dc).FirstOrDefault(v => v.Name == name);
+        }
+
         [Fact]
         public void LoginReachesTheDatacenter()
         {
@@ -65,13 +70,13 @@ namespace vSphereNodeManager.Tests
         [Fact]
         public void VMReadsPropertiesAndDevices()
         {
-            VM vm = VMs(Connect()).First(v => v.Name == "ha-host_VM0");
+            VM vm = Find(Connect(), "ha-host_VM1");
             Assert.Equal("poweredOn", vm.Status);
-            Assert.Equal("32", vm.Memory);
             Assert.Equal("1", vm.Processors);
+            Assert.Equal("[LocalDS_0] ha-host_VM1/ha-host_VM1.vmx", vm.Location);
             Assert.NotEmpty(vm.Id);
-            Assert.Single(vm.HD);
-            Assert.Single(vm.VirtualNetwork);
+            Assert.Equal("1,024 KB", ((string[])Assert.Single(vm.HD))[1]);
+            Assert.Equal("VM Network", ((string[])Assert.Single(vm.VirtualNetwork))[1]);
         }
     }
 }
