@@ -457,7 +457,7 @@ namespace vSphereNodeManager
             vd.controllerKey = diskCtlrKey;
             vd.unitNumber = 0;
             vd.backing = diskfileBacking;
-            vd.capacityInKB = diskSizeMB;
+            vd.capacityInKB = (long)diskSizeMB * 1024;
             vd.controllerKeySpecified = true;
             vd.unitNumberSpecified = true;
 
