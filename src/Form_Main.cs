@@ -83,6 +83,10 @@ namespace vSphereNodeManager
         private void redrawVMs(ref VM[] list)
         {
             string selected = selectedVM() == null ? null : selectedVM().MOR.Value;
+            // A VM that was just created is chosen, so its details show.
+            foreach (VM vm in list)
+                if (vms.Length > 0 && !Array.Exists(vms, old => old.MOR.Value == vm.MOR.Value))
+                    selected = vm.MOR.Value;
             vms = list;
             textVM.Text = "";
             listVMs.BeginUpdate();
