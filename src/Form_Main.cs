@@ -75,7 +75,8 @@ namespace vSphereNodeManager
             for (int i = 0; i < mors.Length; i++)
             {
                 list[i] = new VM(ref service, ref sic, mors[i], datacenter);
-                string status = list[i].Name + list[i].Status;
+                // VM caches what it reads, so redrawVMs makes no server call.
+                string cached = list[i].Name + list[i].Status;
             }
             return list;
         }
