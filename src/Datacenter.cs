@@ -20,7 +20,7 @@ namespace vSphereNodeManager
         private Utility ut;
 
         // Members of the Datacenter
-        private static String name;
+        private String name;
 
         private ManagedObjectReference hostFolderMor;
         private ManagedObjectReference networkFolderMor;
@@ -29,21 +29,17 @@ namespace vSphereNodeManager
         private ManagedObjectReference resourcePoolMor;
 
         private ManagedObjectReference hostSystemMor;
-        /// <summary>
-        /// These fields, like name above, are static, so every Datacenter instance shares them.
-        /// Constructing a second instance overwrites what the first one reports.
-        /// </summary>
-        private static String hostName;
-        private static int cpuHost;
-        private static int cpuMHz;
-        private static int totalCpuMHz;
-        private static int coresHost;
-        private static long memoryHost;
-        private static String model;
-        private static String vendor;
-        private static String cpuModel;
-        private static int cpuUsage;
-        private static int memoryUsage;
+        private String hostName;
+        private int cpuHost;
+        private int cpuMHz;
+        private int totalCpuMHz;
+        private int coresHost;
+        private long memoryHost;
+        private String model;
+        private String vendor;
+        private String cpuModel;
+        private int cpuUsage;
+        private int memoryUsage;
 
         private ManagedObjectReference[] networksMor;
         private String[] networksList;
@@ -140,10 +136,6 @@ namespace vSphereNodeManager
 
         // Property definition
         public String Name { get { return name; } }
-        /// <summary>
-        /// HostName through Vendor, like Name, read static fields shared by all instances. The
-        /// arrays and references below are per instance.
-        /// </summary>
         public String HostName { get { return hostName; } }
         public int Cpu { get { return cpuHost; } }
         public String CpuModel { get { return cpuModel; } }
@@ -206,7 +198,7 @@ namespace vSphereNodeManager
             }
             catch (Exception e)
             {
-                Utility.SystemLog.printLog("SORRY : Can't create new Virtual Machine " + config["name"]);
+                Utility.SystemLog.printLog("SORRY : Can't create new Virtual Machine " + (config.ContainsKey("name") ? config["name"] : ""));
                 Utility.SystemLog.printLog(e.Message);
                 Utility.SystemLog.printLog(e.StackTrace);
                 return false;

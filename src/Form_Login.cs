@@ -111,10 +111,14 @@ namespace vSphereNodeManager
                 }
                 else
                 {
-                    // On this path the inputs and the login button stay disabled.
+                    // No datacenter was found: the inputs and the login button are enabled again.
                     loading.Hide();
                     loading.Enabled = false;
                     outputLogin.Width = 708;
+                    comboIP.Enabled = true;
+                    textUser.Enabled = true;
+                    textPswd.Enabled = true;
+                    buttonLogin.Enabled = true;
                 }
             }
             catch (System.Web.Services.Protocols.SoapException soapEx)
@@ -152,8 +156,26 @@ namespace vSphereNodeManager
             generalFormDel del = (generalFormDel)ares.AsyncDelegate;
             Form_Main main = (Form_Main)del.Target;
             // EndInvoke rethrows any exception raised inside Initialize here, on the pool thread,
-            // before the main form is shown.
-            del.EndInvoke(ar);
+            // before the main form is shown; it is logged and the login inputs are enabled again.
+            try
+            {
+                del.EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                Utility.SystemLog.printLog("Can't Connect: " + ex.Message);
+                this.Invoke(new generalFormDel(delegate
+                {
+                    loading.Hide();
+                    loading.Enabled = false;
+                    outputLogin.Width = 708;
+                    comboIP.Enabled = true;
+                    textUser.Enabled = true;
+                    textPswd.Enabled = true;
+                    buttonLogin.Enabled = true;
+                }));
+                return;
+            }
             generalFormDel delshow = new generalFormDel(main.Show);
             this.Invoke(delshow);
             // The login form is hidden rather than closed, so it stays alive while the main form

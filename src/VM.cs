@@ -28,7 +28,7 @@ namespace vSphereNodeManager
 
         private Utility ut;
 
-        private VirtualDevice[] devs;
+        private VirtualDevice[] devs = new VirtualDevice[0];
 
         public VM(ref VimService service, ref ServiceContent sic, ManagedObjectReference vmMor, Datacenter dc)
         {
@@ -570,8 +570,8 @@ namespace vSphereNodeManager
                 DynamicProperty[] dps = oc.propSet;
                 if (dps != null && dps.Length > 0)
                 {
-                    // devs keeps its earlier value, null on first use, when the query returns no
-                    // object or no property.
+                    // devs keeps its earlier value, an empty list on first use, when the query
+                    // returns no object or no property.
                     devs = (VirtualDevice[])dps[0].val;
 
                 }

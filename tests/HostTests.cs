@@ -78,5 +78,18 @@ namespace vSphereNodeManager.Tests
             Assert.Equal("1,024 KB", ((string[])Assert.Single(vm.HD))[1]);
             Assert.Equal("VM Network", ((string[])Assert.Single(vm.VirtualNetwork))[1]);
         }
+
+        [Fact]
+        public void VMGoneFromTheHostListsNoDevices()
+        {
+            Datacenter dc = Connect();
+            ESX_Connection connection = new ESX_Connection();
+            VimService service = connection.Service;
+            ServiceContent sic = connection.ServiceContent;
+            ManagedObjectReference gone = new ManagedObjectReference { type = "VirtualMachine", Value = "vm-gone" };
+            VM vm = new VM(ref service, ref sic, gone, dc);
+            Assert.Empty(vm.HD);
+            Assert.Empty(vm.VirtualNetwork);
+        }
     }
 }

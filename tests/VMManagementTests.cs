@@ -79,6 +79,9 @@ namespace vSphereNodeManager.Tests
             spec.Add("datastore", "NoSuchDS");
             Assert.False(dc.createNewVM(spec));
             Assert.Null(Find(dc, "nowhere"));
+            Dictionary<string, string> noName = Spec("unnamed");
+            noName.Remove("name");
+            Assert.False(dc.createNewVM(noName));
         }
     }
 }
