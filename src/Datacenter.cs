@@ -64,7 +64,6 @@ namespace vSphereNodeManager
 
         private void Initialize()
         {
-            ESX_Connection esx = new ESX_Connection();
             dcc = new Collector(ref _service, ref _sic, mor);
             name = dcc.getProperty("name");
 
@@ -235,7 +234,7 @@ namespace vSphereNodeManager
 
             ConfigTarget configTarget = getConfigTargetForHost(this.ComputeResourceMor);
 
-            VirtualDevice[] defaultDevices = getDefaultDevices(this.ComputeResourceMor);
+            getDefaultDevices(this.ComputeResourceMor);
 
             VirtualMachineConfigSpec vmfiles = new VirtualMachineConfigSpec();
             ManagedObjectReference datastoreref = null;
@@ -313,7 +312,6 @@ namespace vSphereNodeManager
             scsiSpec.device = scsiCtrl;
             scsiCtrl.key = ckey;
             scsiCtrl.sharedBus = VirtualSCSISharing.physicalSharing;
-            String controllerType = scsiCtrl.GetType().Name;
 
             VirtualDeviceConfigSpec diskSpec = null;
             // No disk is added unless the size is positive; the value goes on unchanged as the

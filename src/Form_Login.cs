@@ -107,7 +107,7 @@ namespace vSphereNodeManager
                     StartBackgroundWork();
                     Form_Main f_main = new Form_Main();
                     generalFormDel del = new generalFormDel(f_main.Initialize);
-                    IAsyncResult result = del.BeginInvoke(new AsyncCallback(Form_Load_Callback), null);      
+                    del.BeginInvoke(new AsyncCallback(Form_Load_Callback), null);
                 }
                 else
                 {
