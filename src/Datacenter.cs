@@ -236,7 +236,7 @@ namespace vSphereNodeManager
 
             getDefaultDevices(this.ComputeResourceMor);
 
-            VirtualMachineConfigSpec vmfiles = new VirtualMachineConfigSpec();
+            VirtualMachineConfigSpec vmSpec = new VirtualMachineConfigSpec();
             ManagedObjectReference datastoreref = null;
 
             bool found = false;
@@ -299,7 +299,7 @@ namespace vSphereNodeManager
             String volName = getVolumeName(datastoreName);
             VirtualMachineFileInfo vmfileInfo = new VirtualMachineFileInfo();
             vmfileInfo.vmPathName = volName;
-            vmfiles.files = vmfileInfo;
+            vmSpec.files = vmfileInfo;
 
             // The disk refers to the controller through this key, so both must use the same value.
             int ckey = 1;
@@ -355,9 +355,9 @@ namespace vSphereNodeManager
                 deviceArray[numDevs] = nicSpec;
             }
 
-            vmfiles.deviceChange = deviceArray;
+            vmSpec.deviceChange = deviceArray;
 
-            return vmfiles;
+            return vmSpec;
         }
 
         /// <summary>
